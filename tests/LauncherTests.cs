@@ -111,7 +111,8 @@ namespace Tests
         {
             var folder = NewFolder();
             File.WriteAllBytes(Path.Combine(folder, "lesson3.mor"), new byte[] { 7, 8, 9, 4, 5, 6, 1, 2, 3 });
-            Method(new Main(), "copyAndDecrypt").Invoke(new Main(), new object[] { Path.Combine(folder, "player"), Path.Combine(folder, "lesson3.mor") });
+            var form = new Main();
+            Method(form, "copyAndDecrypt").Invoke(form, new object[] { Path.Combine(folder, "player"), Path.Combine(folder, "lesson3.mor") });
             CollectionAssert.AreEqual(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 }, File.ReadAllBytes(Path.Combine(folder, "player")));
         }
 
