@@ -189,7 +189,7 @@ namespace MishaKoosha
                 num = num/10;
                 index++;
 
-            } while (num > 10);
+            } while (num >= 10);
             
             i+=Math.Pow(num,index);
             return Convert.ToInt32(i%10);

@@ -128,6 +128,13 @@ namespace Tests
         }
 
         [Test]
+        public void SumAllDigitsTakesTheLastDigitWhenThePrefixIsTen()
+        {
+            var sqlins = Field(new Main(), "_sqlins");
+            Assert.AreEqual(1, Method(sqlins, "SumAllDigits").Invoke(sqlins, new object[] { 100.0 }));
+        }
+
+        [Test]
         public void DirectoryCopyOverAPartialCopyKeepsFilesClearsReadOnlyAndFillsTheBar()
         {
             var source = NewFolder();
