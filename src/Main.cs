@@ -18,21 +18,17 @@ namespace MishaKoosha
 	public partial class Main : Form
 	{	
 		private readonly Sqlcls _sqlins = new Sqlcls();
-		/// <summary>
-		/// _tempHeight holds the primary screen width and _tempWidth its height; both resolution
-		/// calls pass the width first, matching 1024 then 768 in the fixed pair.
-		/// </summary>
-		private readonly int _tempHeight;
 		private readonly int _tempWidth;
-		private const int FixHeight = 1024;
-		private const int FixWidth = 768;
+		private readonly int _tempHeight;
+		private const int FixWidth = 1024;
+		private const int FixHeight = 768;
 		public Main()
 		{
             // The size is read before the player switches resolution, so the restore after it
             // exits returns to the mode the machine started in.
             Screen tScreen=Screen.PrimaryScreen;
-            _tempHeight = tScreen.Bounds.Width;
-			_tempWidth = tScreen.Bounds.Height;
+            _tempWidth = tScreen.Bounds.Width;
+			_tempHeight = tScreen.Bounds.Height;
 			InitializeComponent();
 		}
 
@@ -308,12 +304,12 @@ namespace MishaKoosha
 
 			// The resolution is 1024 by 768 only while the player runs; WaitForExit blocks this
 			// worker thread until the player closes.
-			new CResolution(FixHeight, FixWidth);
+			new CResolution(FixWidth, FixHeight);
 			// Execute
 			using (var process = System.Diagnostics.Process.Start(psi))
 			{
 				process.WaitForExit();
-				new CResolution(_tempHeight, _tempWidth);
+				new CResolution(_tempWidth, _tempHeight);
 				// Deletes the restored player, so only the .mor form stays on disk, and ends the
 				// process.
 				this.ExitApp(copyPath);
