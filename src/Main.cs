@@ -206,7 +206,7 @@ namespace MishaKoosha
 		{
 			string getDrive = string.Empty;
 			// The path box belongs to the UI thread, so its text is read through Invoke.
-			this.txtPath.Invoke((MethodInvoker)(() => { getDrive = this.txtPath.Text; var t=getDrive.Length;}));
+			this.txtPath.Invoke((MethodInvoker)(() => { getDrive = this.txtPath.Text; }));
 			var fileindex = _sqlins.GetFileIndex();
 			// The folder is stored before copying, so a restart after a partial copy goes straight
 			// back to copying into it.
@@ -268,7 +268,7 @@ namespace MishaKoosha
 		private void RunApp()
 		{
 			string getDrive=string.Empty;
-			this.txtPath.Invoke((MethodInvoker)(() => { getDrive = this.txtPath.Text; var t=getDrive.Length;}));
+			this.txtPath.Invoke((MethodInvoker)(() => { getDrive = this.txtPath.Text; }));
 			string copyPath = Path.Combine(getDrive, "MishaKoosha " + _sqlins.GetFileIndex());
 
 			string indexs = _sqlins.GetFileIndex();
