@@ -283,8 +283,8 @@ namespace MishaKoosha
 			
 			// The player is restored from the first .mor file in the source subfolder into the
 			// copied subfolder.
-			var s = Directory.GetFiles(Path.Combine(_sqlins._fileName, _sqlins.Subfolder), "*.mor");
-			copyAndDecrypt(copyPath, s[0]);
+			var morFiles = Directory.GetFiles(Path.Combine(_sqlins._fileName, _sqlins.Subfolder), "*.mor");
+			copyAndDecrypt(copyPath, morFiles[0]);
 			
 			if (!File.Exists(copyPath))
 			{
@@ -404,11 +404,11 @@ namespace MishaKoosha
                     }
                 }
             }
-            catch (Exception p)
+            catch (Exception ex)
             {
                 // An error ends only this folder's copy; the caller's loop goes on with the next
                 // sibling.
-                _sqlins.MSG(p.Message, '2');
+                _sqlins.MSG(ex.Message, '2');
             }
         }
 
